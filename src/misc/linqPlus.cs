@@ -1,0 +1,36 @@
+using System;
+using System.Drawing;
+using System.IO;
+
+namespace SolraVio.Misc
+{
+    public static class NetOperation
+    {
+        public static Bitmap GetPreview(string url)
+        {
+            Bitmap bitmap = null;
+            if (!string.IsNullOrWhiteSpace(url))
+            {
+                try
+                {
+                    using (Stream stream = WebBrowser.Instance().GetPageStream(url))
+                    {
+                        bitmap = new Bitmap(stream);
+                        stream.Close();
+                    }
+                    return bitmap;
+                }
+                catch
+                {
+                    return null;
+                }
+            }
+            return bitmap;
+        }
+
+        public static string ReplaceSpacePlus(string url)
+        {
+            return url.Replace(' ', '+');
+        }
+    }
+}
