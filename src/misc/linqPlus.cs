@@ -15,7 +15,10 @@ namespace SolraVio.Misc
                 {
                     using (Stream stream = WebBrowser.Instance().GetPageStream(url))
                     {
-                        bitmap = new Bitmap(stream);
+                        MemoryStream memory = new MemoryStream();
+                        stream.CopyTo(memory);
+                        memory.Position = 0L;
+                        bitmap = new Bitmap(memory);
                         stream.Close();
                     }
                     return bitmap;
