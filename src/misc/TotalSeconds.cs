@@ -7,7 +7,7 @@ namespace SolraVio.Misc
     {
         public static long TotalSeconds(string durString)
         {
-            long num = 0L;
+            long seconds = 0L;
             Match match = Regex.Match(durString, "(\\d+:\\d+:\\d+)");
             if (match.Success)
             {
@@ -20,12 +20,12 @@ namespace SolraVio.Misc
                 {
                     durString = "00:" + match.Groups[1].ToString();
                 }
-                else if (!long.TryParse(durString, out num))
+                else if (!long.TryParse(durString, out seconds))
                 {
-                    num = 0L;
+                    seconds = 0L;
                 }
             }
-            if (num == 0L)
+            if (seconds == 0L)
             {
                 TimeSpan span;
                 if (TimeSpan.TryParse(durString, out span))
@@ -34,7 +34,7 @@ namespace SolraVio.Misc
                 }
                 return 0L;
             }
-            return num;
+            return seconds;
         }
     }
 }
